@@ -80,7 +80,7 @@ namespace CWContestRunner {
       private string cq = "WSEM ";
       private string rxCall, txCall, _0 = "0", _00 = "00";
       //-----------------------------------                          
-      int rxWPM, rxFix = 30;
+      int rxWPM, rxFix = 40;
       int rxWPM_Max = 35, rxWPM_Min = 48;
       int rxFreq, rxFreq_Max = 900, rxFreq_Min = 500, txFreq = 600, txWPM = 40;
       int txNum_1 = 1, txNum_2 = 1, txFront = 3;
@@ -113,14 +113,14 @@ namespace CWContestRunner {
       private System.Windows.Forms.ToolStripMenuItem userToolStripMenuItem;
       private System.ComponentModel.IContainer components;
       //----------------------------------
-      int level = 2;
+      int level = 3;
       bool callErr, qsoErr, txNum = false, colorStr = true;
       bool speed = false;
       //------------------------------------------------------------------------------
 
       public mainForm() {
          InitializeComponent();
-         loadFile("Data/russia");
+         loadFile("Data/Russia");
          modes(1);
          levMedium();
       }
@@ -1382,7 +1382,7 @@ namespace CWContestRunner {
       private void end_Enter() {
          // Cases are mode minus one, so they cover modes 1..8 as set by modes(). The received
          // exchange is copied out of the boxes before they are cleared, because _endQSO reads the
-         // copies. Case 4 (RAEM) leaves the call box as it is.
+         // copies.
          switch (mode - 1) {
             case 0:
                textBoxCall.Text = "";
@@ -1402,6 +1402,7 @@ namespace CWContestRunner {
             case 4:
                rxNum_1_UBN = textBox2.Text; rxNum_2_UBN = textBox3.Text;
                textBox3.Text = "";
+               textBoxCall.Text = "";
                break;
             case 5:
                rxNum_1_UBN = textBox2.Text; rxNum_2_UBN = textBox3.Text;
