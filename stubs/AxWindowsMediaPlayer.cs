@@ -21,7 +21,7 @@ namespace AxWMPLib {
 
       public string URL {
          get { return player.SoundLocation; }
-         set { player.Stop(); player.SoundLocation = value; }
+         set { player.SoundLocation = value; }
       }
 
       public void BeginInit() { }
