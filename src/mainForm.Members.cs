@@ -75,6 +75,20 @@ namespace CWContestRunner {
          }
       }
 
+      /// <summary>
+      /// Mono registers no ShortcutKeys that the designer sets after Items.AddRange inside
+      /// SuspendLayout, so the form hands a key to the item of the bottom menu that has it.
+      /// </summary>
+      protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+         foreach (ToolStripMenuItem item in menuStrip.Items) {
+            if (item.ShortcutKeys == keyData) {
+               item.PerformClick();
+               return true;
+            }
+         }
+         return base.ProcessCmdKey(ref msg, keyData);
+      }
+
       private void _F5() {
          rx();
       }
@@ -204,6 +218,20 @@ namespace CWContestRunner {
             myRDA = toolStripTextBox4.Text;
             setting(checkBoxRDA, e);
          }
+      }
+
+      /// <summary>
+      /// Under Mono a drop-down menu takes Enter for itself, and its text box gets no KeyPress for
+      /// it, only the KeyUp: Enter is handed on to the box's KeyPress here (on Windows the value is
+      /// then set twice).
+      /// </summary>
+      private void toolStripTextBox_KeyUp(object sender, KeyEventArgs e) {
+         if (e.KeyCode != Keys.Enter) return;
+         var enter = new KeyPressEventArgs('\r');
+         if (sender == toolStripTextBox1) toolStripTextBox1_KeyPress(sender, enter);
+         if (sender == toolStripTextBox2) toolStripTextBox2_KeyPress(sender, enter);
+         if (sender == toolStripTextBox3) toolStripTextBox3_KeyPress(sender, enter);
+         if (sender == toolStripTextBox4) toolStripTextBox4_KeyPress(sender, enter);
       }
 
       /// Enter in a settings box: its tick box shows that the value is set, and typing returns to

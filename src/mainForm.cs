@@ -439,6 +439,7 @@ namespace CWContestRunner {
          this.toolStripTextBox1.Name = "toolStripTextBox1";
          this.toolStripTextBox1.Size = new System.Drawing.Size(100, 34);
          this.toolStripTextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox1_KeyPress);
+         this.toolStripTextBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBox_KeyUp);
          // 
          // общийВызовToolStripMenuItem
          // 
@@ -458,6 +459,7 @@ namespace CWContestRunner {
          this.toolStripTextBox2.Name = "toolStripTextBox2";
          this.toolStripTextBox2.Size = new System.Drawing.Size(100, 34);
          this.toolStripTextBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox2_KeyPress);
+         this.toolStripTextBox2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBox_KeyUp);
          // 
          // шумЭфираToolStripMenuItem
          // 
@@ -476,6 +478,7 @@ namespace CWContestRunner {
          this.toolStripTextBox3.Name = "toolStripTextBox3";
          this.toolStripTextBox3.Size = new System.Drawing.Size(100, 34);
          this.toolStripTextBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox3_KeyPress);
+         this.toolStripTextBox3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBox_KeyUp);
          // 
          // rDAToolStripMenuItem
          // 
@@ -495,6 +498,7 @@ namespace CWContestRunner {
          this.toolStripTextBox4.Name = "toolStripTextBox4";
          this.toolStripTextBox4.Size = new System.Drawing.Size(100, 34);
          this.toolStripTextBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox4_KeyPress);
+         this.toolStripTextBox4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBox_KeyUp);
          // 
          // режимToolStripMenuItem
          // 

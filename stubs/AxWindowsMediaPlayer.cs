@@ -1,13 +1,16 @@
 // Stand-in for the Windows Media Player ActiveX control, which Mono cannot host. It holds only
 // the members that mainForm calls and hands the sound on to System.Media.SoundPlayer: URL is the
-// file, play() plays it (looping while loop mode is on) and stop() stops it.
+// file, play() plays it (looping while loop mode is on) and stop() stops it. As the control does,
+// play() while the sound plays goes on with it: under Mono a second PlayLooping of one SoundPlayer
+// runs a second loop on its one ALSA device and aborts the program, and a loop ends only after its
+// current pass, so each play() after a stop() has a SoundPlayer of its own.
 using System.ComponentModel;
 using System.Media;
 using System.Windows.Forms;
 
 namespace AxWMPLib {
    public class AxWindowsMediaPlayer : Control, ISupportInitialize {
-      private SoundPlayer player = new SoundPlayer();
+      private SoundPlayer player;
       private bool loop;
 
       public AxWindowsMediaPlayer() {
@@ -19,10 +22,7 @@ namespace AxWMPLib {
       public WMPControls Ctlcontrols { get; private set; }
       public WMPSettings settings { get; private set; }
 
-      public string URL {
-         get { return player.SoundLocation; }
-         set { player.SoundLocation = value; }
-      }
+      public string URL { get; set; }
 
       public void BeginInit() { }
 
@@ -34,11 +34,16 @@ namespace AxWMPLib {
          public WMPControls(AxWindowsMediaPlayer owner) { this.owner = owner; }
 
          public void play() {
+            if (owner.player != null) return;
+            owner.player = new SoundPlayer(owner.URL);
             if (owner.loop) owner.player.PlayLooping();
             else owner.player.Play();
          }
 
-         public void stop() { owner.player.Stop(); }
+         public void stop() {
+            if (owner.player != null) owner.player.Stop();
+            owner.player = null;
+         }
       }
 
       public class WMPSettings {

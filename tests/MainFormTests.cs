@@ -35,11 +35,15 @@ namespace CWContestRunner.Tests {
 
       void click(string item) { get<ToolStripMenuItem>(item).PerformClick(); }
 
+      // Calls a protected method of a control by name, as Windows Forms does for its events.
+      static object raise(object control, string method, params object[] args) {
+         return control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, args);
+      }
+
       // Raises the KeyPress event of a box, as typing does, and tells whether the key was taken.
       bool press(string box, char key) {
-         object control = get<object>(box);
          var e = new KeyPressEventArgs(key);
-         control.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+         raise(get<object>(box), "OnKeyPress", e);
          return e.Handled;
       }
 
@@ -131,6 +135,15 @@ namespace CWContestRunner.Tests {
       }
 
       [Fact]
+      public void Keys_TheFormHandsAShortcutToItsItemOfTheBottomMenu() {
+         var before = get<Thread>("txThread");
+         Assert.True((bool)raise(form, "ProcessCmdKey", new Message(), Keys.F1));
+         Assert.NotSame(before, get<Thread>("txThread"));
+         waitKeying();
+         Assert.Contains(get<string>("rxCall"), book("Data/Russia"));
+      }
+
+      [Fact]
       public void F12_ShowsTheCallOfTheStation() {
          cq();
          click("f12ToolStripMenuItem");
@@ -165,7 +178,12 @@ namespace CWContestRunner.Tests {
          Assert.True(get<bool>("noiseOn"));
          noise.SelectedIndex = 1;
          Assert.Equal("Data/low.wav", player.URL);
+         // Each keying plays the noise again while it still loops: the player keeps one loop.
          cq();
+         foreach (var key in new[] { "F5", "F10", "f1" }) {
+            click(key);
+            waitKeying();
+         }
          noise.SelectedIndex = 0;
          Assert.False(get<bool>("noiseOn"));
       }
@@ -256,6 +274,15 @@ namespace CWContestRunner.Tests {
             click(mode[0]);
             Assert.Equal(mode[1], get<string>("txNum_2_Fix"));
          }
+      }
+
+      [Fact]
+      public void Settings_EnterSeenOnlyAsKeyUpStoresTheValue() {
+         // Under Mono a drop-down menu takes Enter for itself: its text box gets only the KeyUp.
+         get<ToolStripTextBox>("toolStripTextBox1").Text = "RA3XYZ";
+         raise(get<object>("toolStripTextBox1"), "OnKeyUp", new KeyEventArgs(Keys.Enter));
+         Assert.Equal("RA3XYZ", get<string>("myCall"));
+         Assert.True(get<CheckBox>("checkBoxCall").Checked);
       }
 
       [Fact]
