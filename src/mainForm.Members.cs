@@ -35,9 +35,9 @@ namespace CWContestRunner {
          rxKey(rxCall);
       }
 
-      /// The operator keys character i of the call box.
+      /// The operator keys character i of the call that was sent.
       private void txSymbol(int i) {
-         key(Convert.ToString(textBoxCall.Text[i]), txWPM, txFreq, txVol, txFront);
+         key(Convert.ToString(txCall[i]), txWPM, txFreq, txVol, txFront);
       }
 
       /// <summary>
@@ -151,12 +151,12 @@ namespace CWContestRunner {
       /// Keys a text as Morse into a 16-bit mono WAV in memory and plays it to the end. dot is the
       /// dot length in ms, freq the pitch in Hz, vol the peak of a sample and front the rise and
       /// fall of each element in ms. A dot is 1 unit, a dash 3, the gap inside a letter 1, after
-      /// a letter 3 and a space 7. Characters without a code are passed over.
+      /// a letter 3 and a space 7. Characters without a code are passed over, and null keys nothing.
       /// </summary>
       private void key(string text, int dot, int freq, short vol, int front) {
          int unit = sampleRate * dot / 1000, edge = sampleRate * front / 1000;
          var samples = new BinaryWriter(new MemoryStream());
-         foreach (char symb in Convert.ToString(text)) {
+         foreach (char symb in text ?? "") {
             int k = morseChar.IndexOf(char.ToUpperInvariant(symb));
             if (symb == ' ') element(samples, 4 * unit, 0, 0, 0);
             if (k < 0) continue;

@@ -1229,14 +1229,14 @@ namespace CWContestRunner {
                noiseOn = false;
                break;
             case 1:
-               loadAirFile(noiseLow);
+               loadAirFile(noiseHigh);
                comboBoxNoise.ForeColor = Color.Green;
                noiseOn = true;
                textBoxCall.Focus();
                axWindowsMediaPlayer1.settings.setMode("loop", true);
                break;
             case 2:
-               loadAirFile(noiseHigh);
+               loadAirFile(noiseLow);
                comboBoxNoise.ForeColor = Color.Blue;
                noiseOn = true;
                textBoxCall.Focus();
@@ -1370,6 +1370,8 @@ namespace CWContestRunner {
             }
             else if (textBoxCall.Text.Length == 0) CQ();
             else {
+               // The typed call is read here on the UI thread; tx() keys this copy.
+               txCall = textBoxCall.Text;
                Thread txThread = new Thread(tx);
                this.txThread = txThread;
                txThread.Start();
@@ -1426,10 +1428,9 @@ namespace CWContestRunner {
       }
       //------------------------------------------------------------------------
       private void tx() {
-         for (var i = 0; i < textBoxCall.Text.Length; i++) {
+         for (var i = 0; i < txCall.Length; i++) {
             txSymbol(i);
          }
-         txCall = textBoxCall.Text;
          check();
       }
 
@@ -1818,6 +1819,8 @@ namespace CWContestRunner {
          rxFreq = random.Next(rxFreq_Min, rxFreq_Max);
          rxVol = (short)random.Next(rxVol_Min, rxVol_Max);
          lblCall.Text = rxCall;
+         // An empty call book (its file missing or blank) has no station to draw: none answers.
+         if (stringFile == 0) return;
          string iii;
          // Modes 1 and 2 take the whole token as the call. Mode 2 adds a random serial; the other
          // modes parse the token with the helpers above.
@@ -2194,7 +2197,9 @@ namespace CWContestRunner {
       private void toolStripMenuItem1_Click(object sender, EventArgs e) {
          // The mode is saved around the modal About dialog and put back afterwards.
          var _mode = mode;
-         new abtForm().ShowDialog();
+         using (var about = new abtForm()) {
+            about.ShowDialog();
+         }
          mode = _mode;
       }
 

@@ -119,6 +119,30 @@ namespace CWContestRunner.Tests {
       }
 
       [Fact]
+      public void ModeMenu_AMissingCallBookIsReportedAndF1BringsNoStation() {
+         string shown = null;
+         var timer = new System.Windows.Forms.Timer { Interval = 50 };
+         timer.Tick += (s, e) => {
+            var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+            if (message == null) return;
+            timer.Stop();
+            shown = message.Text;
+            message.Close();
+         };
+         File.Move("User.txt", "User.away");
+         try {
+            timer.Start();
+            click("userToolStripMenuItem");
+            cq();
+         }
+         finally {
+            File.Move("User.away", "User.txt");
+         }
+         Assert.Equal("Файл не найден!!!", shown);
+         Assert.Null(get<string>("rxCall"));
+      }
+
+      [Fact]
       public void Levels_MenuSetsAPresetAndCtrlUpCyclesThem() {
          click("нвичокToolStripMenuItem");
          Assert.Equal("Новичок", get<Label>("lbl_Lev").Text);
@@ -173,10 +197,10 @@ namespace CWContestRunner.Tests {
       public void Noise_ChoiceLoadsItsFileAndOffDisarmsIt() {
          var noise = get<ComboBox>("comboBoxNoise");
          var player = get<AxWMPLib.AxWindowsMediaPlayer>("axWindowsMediaPlayer1");
-         noise.SelectedIndex = 2;
+         noise.SelectedIndex = 1;   // ВЧ
          Assert.Equal("Data/hig.wav", player.URL);
          Assert.True(get<bool>("noiseOn"));
-         noise.SelectedIndex = 1;
+         noise.SelectedIndex = 2;   // НЧ
          Assert.Equal("Data/low.wav", player.URL);
          // Each keying plays the noise again while it still loops: the player keeps one loop.
          cq();
