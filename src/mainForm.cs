@@ -126,10 +126,8 @@ namespace CWContestRunner {
       }
 
       private void disposeComponents() {
-         System.ComponentModel.IContainer container = components;
-         bool hasContainer = container != null;
-         if (hasContainer) {
-            container.Dispose();
+         if (components != null) {
+            components.Dispose();
          }
       }
       //==================================================================================================
@@ -1219,8 +1217,7 @@ namespace CWContestRunner {
          // Any playing noise is stopped first. Choices 1 and 2 load a looped noise file and arm
          // airNoise; choice 0 disarms it.
          axWindowsMediaPlayer1.Ctlcontrols.stop();
-         int index = this.comboBoxNoise.SelectedIndex;
-         switch (index) {
+         switch (comboBoxNoise.SelectedIndex) {
             case 0:
                axWindowsMediaPlayer1.Ctlcontrols.stop();
                comboBoxNoise.ForeColor = Color.Red;
@@ -1326,7 +1323,7 @@ namespace CWContestRunner {
             do {
                // The first match ends the scan. A stop value that is less than or equal to start
                // gives no matches, so every key is rejected.
-               if (symb == System.Convert.ToChar(validChar[i])) {
+               if (symb == validChar[i]) {
                   charErr = false;
                   break;
                }
@@ -1445,51 +1442,39 @@ namespace CWContestRunner {
          // themselves on the UI thread through Invoke, because controls may only be touched from
          // the thread that created them.
          if (textBox3.InvokeRequired) {
-            var dTextBox3 = new dTextBox3(textBoxCall_Focus);
-            this.Invoke(dTextBox3);
+            this.Invoke(new dTextBox3(textBoxCall_Focus));
          }
          else {
             // The field being written gets the _Rb/_Gb/_Bb background and the other two get
             // _Rf/_Gf/_Bf, so the colour shows where typing goes.
             lblHelp.Text = "F12";
-            Color textBoxCall_BackColor = Color.FromArgb(_Rb, _Gb, _Bb);         //Записываемый символ
-            textBoxCall.BackColor = textBoxCall_BackColor;
-            Color textBox2_BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
-            textBox2.BackColor = textBox2_BackColor;
-            Color textBox3_BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
-            textBox3.BackColor = textBox3_BackColor;
+            textBoxCall.BackColor = Color.FromArgb(_Rb, _Gb, _Bb);         //Записываемый символ
+            textBox2.BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
+            textBox3.BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
             textBoxCall.Focus();
          }
       }
 
       private void textBox2_Focus() {
          if (textBox3.InvokeRequired) {
-            var dTextBox3 = new dTextBox3(textBox2_Focus);
-            this.Invoke(dTextBox3);
+            this.Invoke(new dTextBox3(textBox2_Focus));
          }
          else {
-            Color textBoxCall_BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
-            textBoxCall.BackColor = textBoxCall_BackColor;
-            Color textBox2_BackColor = Color.FromArgb(_Rb, _Gb, _Bb);
-            textBox2.BackColor = textBox2_BackColor;
-            Color textBox3_BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
-            textBox3.BackColor = textBox3_BackColor;
+            textBoxCall.BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
+            textBox2.BackColor = Color.FromArgb(_Rb, _Gb, _Bb);
+            textBox3.BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
             textBox2.Focus();
          }
       }
 
       private void textBox3_Focus() {
          if (textBox3.InvokeRequired) {
-            var dTextBox3 = new dTextBox3(textBox3_Focus);
-            this.Invoke(dTextBox3);
+            this.Invoke(new dTextBox3(textBox3_Focus));
          }
          else {
-            Color textBoxCall_BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
-            textBoxCall.BackColor = textBoxCall_BackColor;
-            Color textBox2_BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
-            textBox2.BackColor = textBox2_BackColor;
-            Color textBox3_BackColor = Color.FromArgb(_Rb, _Gb, _Bb);
-            textBox3.BackColor = textBox3_BackColor;
+            textBoxCall.BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
+            textBox2.BackColor = Color.FromArgb(_Rf, _Gf, _Bf);
+            textBox3.BackColor = Color.FromArgb(_Rb, _Gb, _Bb);
             textBox3.Focus();
          }
       }
@@ -1499,24 +1484,20 @@ namespace CWContestRunner {
       /// "005", 42 → "042". Values of 1000 or more stay as they are.
       /// </summary>
       private void _endQSO() {
-         int itemAdd; string stEx = "", stM = "", strS;
-         int slen;
+         int itemAdd; string stEx, stM, strS;
          var dt = DateTime.Now;
-         int hours = dt.Hour;
-         strS = hours.ToString();
-         int minutes = dt.Minute;
-         stM = minutes.ToString();
+         strS = dt.Hour.ToString();
+         stM = dt.Minute.ToString();
          // Hour and minute are padded to two digits, so 9:05 is logged as "09 : 05".
          if (strS.Length == 1) strS = _0 + strS;
          if (stM.Length == 1) stM = _0 + stM;
          stEx = Convert.ToString(txNum_1);
-         slen = stEx.Length;
-         if (slen == 1) { stEx = _00 + stEx; }
-         else if (slen == 2) { stEx = _0 + stEx; }
+         if (stEx.Length == 1) { stEx = _00 + stEx; }
+         else if (stEx.Length == 2) { stEx = _0 + stEx; }
          // An empty received field is logged as "NIL" rather than a blank cell.
          if (rxNum_1_UBN == "") rxNum_1_UBN = "NIL";
          if (rxNum_2_UBN == "") rxNum_2_UBN = "NIL";
-         itemAdd = listView.Items.Add(Convert.ToString(stEx)).Index;
+         itemAdd = listView.Items.Add(stEx).Index;
          listView.Items[itemAdd].SubItems.Add(strS + " : " + stM);
          listView.Items[itemAdd].SubItems.Add(rxCall);
 
@@ -1599,13 +1580,11 @@ namespace CWContestRunner {
          // Row colours alternate, and colorStr remembers which colour the previous row used.
          if (colorStr == false) {
             colorStr = true;
-            Color listView_Colorr = Color.FromArgb(240, 240, 240);
-            listView.Items[itemAdd].BackColor = listView_Colorr;
+            listView.Items[itemAdd].BackColor = Color.FromArgb(240, 240, 240);
          }
          else {
             colorStr = false;
-            Color listView_Color = Color.FromArgb(200, 210, 255);
-            listView.Items[itemAdd].BackColor = listView_Color;
+            listView.Items[itemAdd].BackColor = Color.FromArgb(200, 210, 255);
          }
          // The serial advances only after the row is written, so the row shows the number that was
          // used for this contact.
@@ -1665,13 +1644,10 @@ namespace CWContestRunner {
          // then generated and padded, for example 58 → "058". Otherwise the text after ';' is
          // taken as the exchange and marked as non-numeric.
          if (i == len2) {
-            int rndValue; string rndValue_Str;
-            rndValue = rndNum();
-            rxNum_1 = rndValue;
+            rxNum_1 = rndNum();
             rxNum_1_Num = true;
-            rndValue_Str = Convert.ToString(rndValue);
-            rxNum_1_Str = rndValue_Str;
-            if (rndValue_Str.Length == 1) { rxNum_1_Str = _00 + rxNum_1_Str; }
+            rxNum_1_Str = Convert.ToString(rxNum_1);
+            if (rxNum_1_Str.Length == 1) { rxNum_1_Str = _00 + rxNum_1_Str; }
             if (rxNum_1_Str.Length == 2) { rxNum_1_Str = _0 + rxNum_1_Str; }
             rxNum_1_Str_TN = num_09(rxNum_1_Str);
          }
@@ -1743,12 +1719,9 @@ namespace CWContestRunner {
                   i = i + 1;
                } while (i < len2);
             }
-            int iii; string _S;
-            iii = rndNum();
-            rxNum_1 = iii;
-            _S = Convert.ToString(iii);
-            rxNum_1_Str = _S;
-            if (_S.Length == 1) { rxNum_1_Str = _00 + rxNum_1_Str; }
+            rxNum_1 = rndNum();
+            rxNum_1_Str = Convert.ToString(rxNum_1);
+            if (rxNum_1_Str.Length == 1) { rxNum_1_Str = _00 + rxNum_1_Str; }
             if (rxNum_1_Str.Length == 2) { rxNum_1_Str = _0 + rxNum_1_Str; }
             rxNum_1_Str_TN = num_09(rxNum_1_Str);
          }
@@ -1821,7 +1794,6 @@ namespace CWContestRunner {
          lblCall.Text = rxCall;
          // An empty call book (its file missing or blank) has no station to draw: none answers.
          if (stringFile == 0) return;
-         string iii;
          // Modes 1 and 2 take the whole token as the call. Mode 2 adds a random serial; the other
          // modes parse the token with the helpers above.
          switch (mode - 1) {
@@ -1833,11 +1805,9 @@ namespace CWContestRunner {
             case 1:
                row = callBook[random.Next(stringFile)];
                rxCall = row[0];
-               int rndValue = rndNum();
-               rxNum_1 = rndValue;
-               iii = Convert.ToString(rndValue);
-               rxNum_1_Str = iii;
-               if (iii.Length == 1) { rxNum_1_Str = _00 + rxNum_1_Str; }
+               rxNum_1 = rndNum();
+               rxNum_1_Str = Convert.ToString(rxNum_1);
+               if (rxNum_1_Str.Length == 1) { rxNum_1_Str = _00 + rxNum_1_Str; }
                if (rxNum_1_Str.Length == 2) { rxNum_1_Str = _0 + rxNum_1_Str; }
                rxNum_1_Str_TN = num_09(rxNum_1_Str);
                break;
@@ -1873,8 +1843,7 @@ namespace CWContestRunner {
          foreach (string callstring in File.ReadLines(name)) {
             // An empty separator array makes Split break on whitespace, so only row[0] of each
             // line is used as the station record.
-            var splitStr = new char[] { };
-            callBook.Add(callstring.Split(splitStr));
+            callBook.Add(callstring.Split(new char[] { }));
             stringFile = stringFile + 1;
          }
       }
@@ -2048,16 +2017,15 @@ namespace CWContestRunner {
          // Ctrl+Up cycles through the levels. Level 1 applies levEasy and becomes 2, 2 applies
          // levMedium and becomes 3, and 3 applies levMaster and returns to 1. The stored level is
          // therefore one step ahead of the preset just applied.
-         int _l = level;
-         switch (_l) {
+         switch (level) {
             case 1:
-               level = _l + 1; levEasy();
+               level = 2; levEasy();
                break;
             case 2:
-               level = _l + 1; levMedium();
+               level = 3; levMedium();
                break;
             case 3:
-               level = _l - 2; levMaster();
+               level = 1; levMaster();
                break;
          }
       }
