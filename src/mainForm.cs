@@ -1279,7 +1279,7 @@ namespace CWContestRunner {
          else {
             // Any key outside validChar is suppressed; backspace is in the list, so editing still
             // works. Space and Enter are taken over above and never reach the box.
-            e.Handled = char_valid(0, 38, symb);
+            e.Handled = char_valid(0, validChar.Length, symb);
          }
       }
 
@@ -1312,8 +1312,8 @@ namespace CWContestRunner {
 
       /// <summary>
       /// Returns true when the character is NOT allowed, so the result can be assigned straight to
-      /// e.Handled to swallow the key. The check is case-insensitive. With start 0 and stop 38 it
-      /// scans all of validChar: backspace, digits, A–Z and '/'.
+      /// e.Handled to swallow the key. The check is case-insensitive. With start 0 and stop
+      /// validChar.Length it scans all of validChar: backspace, digits, A–Z and '/'.
       /// </summary>
       bool char_valid(int start, int stop, char symb) {
          symb = char.ToUpperInvariant(symb);
