@@ -36,8 +36,8 @@ namespace CWContestRunner {
       private System.Windows.Forms.ToolStripMenuItem любительToolStripMenuItem;
       private System.Windows.Forms.ToolStripMenuItem СпортсменToolStripMenuItem;
       private System.Windows.Forms.ToolStripMenuItem позывнойToolStripMenuItem;
-      private System.Windows.Forms.ToolStripMenuItem общийВызовToolStripMenuItem;
-      private System.Windows.Forms.ToolStripMenuItem шумЭфираToolStripMenuItem;
+      private System.Windows.Forms.ToolStripMenuItem координатыToolStripMenuItem;
+      private System.Windows.Forms.ToolStripMenuItem qthЛокаторToolStripMenuItem;
       private System.Windows.Forms.ToolStripMenuItem CQmToolStripMenuItem;
       private System.Windows.Forms.ListView listView;
       private System.Windows.Forms.ColumnHeader columnHeader2;
@@ -153,9 +153,9 @@ namespace CWContestRunner {
          this.СпортсменToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          this.позывнойToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          this.toolStripTextBox1 = new System.Windows.Forms.ToolStripTextBox();
-         this.общийВызовToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+         this.координатыToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          this.toolStripTextBox2 = new System.Windows.Forms.ToolStripTextBox();
-         this.шумЭфираToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+         this.qthЛокаторToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          this.toolStripTextBox3 = new System.Windows.Forms.ToolStripTextBox();
          this.rDAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          this.toolStripTextBox4 = new System.Windows.Forms.ToolStripTextBox();
@@ -373,8 +373,8 @@ namespace CWContestRunner {
          this.установкиToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.уровеньToolStripMenuItem,
             this.позывнойToolStripMenuItem,
-            this.общийВызовToolStripMenuItem,
-            this.шумЭфираToolStripMenuItem,
+            this.координатыToolStripMenuItem,
+            this.qthЛокаторToolStripMenuItem,
             this.rDAToolStripMenuItem});
          this.установкиToolStripMenuItem.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
          this.установкиToolStripMenuItem.Name = "установкиToolStripMenuItem";
@@ -439,14 +439,14 @@ namespace CWContestRunner {
          this.toolStripTextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox1_KeyPress);
          this.toolStripTextBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBox_KeyUp);
          // 
-         // общийВызовToolStripMenuItem
+         // координатыToolStripMenuItem
          // 
-         this.общийВызовToolStripMenuItem.BackColor = System.Drawing.Color.FromArgb(200, 210, 255);
-         this.общийВызовToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+         this.координатыToolStripMenuItem.BackColor = System.Drawing.Color.FromArgb(200, 210, 255);
+         this.координатыToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripTextBox2});
-         this.общийВызовToolStripMenuItem.Name = "общийВызовToolStripMenuItem";
-         this.общийВызовToolStripMenuItem.Size = new System.Drawing.Size(221, 32);
-         this.общийВызовToolStripMenuItem.Text = "Координаты";
+         this.координатыToolStripMenuItem.Name = "координатыToolStripMenuItem";
+         this.координатыToolStripMenuItem.Size = new System.Drawing.Size(221, 32);
+         this.координатыToolStripMenuItem.Text = "Координаты";
          // 
          // toolStripTextBox2
          // 
@@ -459,13 +459,13 @@ namespace CWContestRunner {
          this.toolStripTextBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox2_KeyPress);
          this.toolStripTextBox2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBox_KeyUp);
          // 
-         // шумЭфираToolStripMenuItem
+         // qthЛокаторToolStripMenuItem
          // 
-         this.шумЭфираToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+         this.qthЛокаторToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripTextBox3});
-         this.шумЭфираToolStripMenuItem.Name = "шумЭфираToolStripMenuItem";
-         this.шумЭфираToolStripMenuItem.Size = new System.Drawing.Size(221, 32);
-         this.шумЭфираToolStripMenuItem.Text = "QTH-Локатор";
+         this.qthЛокаторToolStripMenuItem.Name = "qthЛокаторToolStripMenuItem";
+         this.qthЛокаторToolStripMenuItem.Size = new System.Drawing.Size(221, 32);
+         this.qthЛокаторToolStripMenuItem.Text = "QTH-Локатор";
          // 
          // toolStripTextBox3
          // 
@@ -723,7 +723,7 @@ namespace CWContestRunner {
          this.btnDebug.Text = "Отладка";
          this.btnDebug.UseVisualStyleBackColor = true;
          this.btnDebug.Visible = false;
-         this.btnDebug.Click += new System.EventHandler(this.button1_Click);
+         this.btnDebug.Click += new System.EventHandler(this.btnDebug_Click);
          // 
          // panel
          // 
@@ -2190,7 +2190,7 @@ namespace CWContestRunner {
          axWindowsMediaPlayer1.Ctlcontrols.stop();
       }
 
-      private void button1_Click(object sender, EventArgs e) {
+      private void btnDebug_Click(object sender, EventArgs e) {
 
       }
 
