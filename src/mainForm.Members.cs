@@ -23,7 +23,7 @@ namespace CWContestRunner {
          rndCall();
          string cqText = cq + myCall;
          Thread txThread = new Thread(() => {
-            key(cqText, txWPM, txFreq, txVol, txFront);
+            key(cqText, txDot, txFreq, txVol, txFront);
             rx();
          });
          this.txThread = txThread;
@@ -37,7 +37,7 @@ namespace CWContestRunner {
 
       /// The operator keys character i of the call that was sent.
       private void txSymbol(int i) {
-         key(Convert.ToString(txCall[i]), txWPM, txFreq, txVol, txFront);
+         key(Convert.ToString(txCall[i]), txDot, txFreq, txVol, txFront);
       }
 
       /// <summary>
@@ -52,7 +52,7 @@ namespace CWContestRunner {
                endQSO();
             }
             else {
-               key(txExchange(), txWPM, txFreq, txVol, txFront);
+               key(txExchange(), txDot, txFreq, txVol, txFront);
                rxKey(rxExchange());
                this.Invoke(new dTextBox2(() => _space(1)));
             }
@@ -144,7 +144,7 @@ namespace CWContestRunner {
       /// The station keys a text with its own pitch, speed, volume and front, with the air noise on.
       private void rxKey(string text) {
          this.Invoke(new Action<bool>(airNoise), true);
-         key(text, rxWPM, rxFreq, rxVol, rxFront);
+         key(text, rxDot, rxFreq, rxVol, rxFront);
       }
 
       /// <summary>

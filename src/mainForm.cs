@@ -80,9 +80,9 @@ namespace CWContestRunner {
       private string cq = "WSEM ";
       private string rxCall, txCall, _0 = "0", _00 = "00";
       //-----------------------------------                          
-      int rxWPM, rxFix = 40;
-      int rxWPM_Max = 35, rxWPM_Min = 48;
-      int rxFreq, rxFreq_Max = 900, rxFreq_Min = 500, txFreq = 600, txWPM = 40;
+      int rxDot, rxFix = 40;
+      int rxDot_Min = 35, rxDot_Max = 48;
+      int rxFreq, rxFreq_Max = 900, rxFreq_Min = 500, txFreq = 600, txDot = 40;
       int txNum_1 = 1, txNum_2 = 1, txFront = 3;
       string txNum_1_Str, txNum_1_Str_TN, txNum_2_Str, txNum_2_Str_TN;
       string txNum_1_Fix = "", txNum_2_Fix = "";
@@ -1786,8 +1786,8 @@ namespace CWContestRunner {
          rxNum_2_Str = ""; rxNum_2_Str_TN = ""; rxNum_2_UBN = "";
          lblHelp.Text = "F12";
          rxFront = random.Next(1, 10);
-         if (radioFix.Checked) rxWPM = rxFix;
-         else rxWPM = random.Next(rxWPM_Max, rxWPM_Min);
+         if (radioFix.Checked) rxDot = rxFix;
+         else rxDot = random.Next(rxDot_Min, rxDot_Max);
          // Pitch is 500..899 and volume runs from rxVol_Min up to 32766 of a 16-bit range.
          rxFreq = random.Next(rxFreq_Min, rxFreq_Max);
          rxVol = (short)random.Next(rxVol_Min, rxVol_Max);
@@ -2033,10 +2033,10 @@ namespace CWContestRunner {
       private void levEasy() {
          // Only the beginner level shows the F12 hint label, which displays the current callsign.
          lblHelp.Visible = true;
-         // Each preset sets the receive speed bounds that rndCall feeds to random.Next, with Max
-         // as the lower bound, together with the send speed. Pitch and volume bounds are the same
+         // Each preset sets the bounds of the receive dot length in ms that rndCall feeds to
+         // random.Next, together with the send dot length. Pitch and volume bounds are the same
          // for all three presets.
-         rxWPM_Max = 60; rxWPM_Min = 90; txWPM = 70;
+         rxDot_Min = 60; rxDot_Max = 90; txDot = 70;
          rxFreq_Max = 900; rxFreq_Min = 500; txFreq = 600;
          rxVol_Max = 32767; rxVol_Min = 10922;
          lbl_Lev.ForeColor = Color.Green; lbl_Lev.Text = "Новичок";
@@ -2046,7 +2046,7 @@ namespace CWContestRunner {
 
       private void levMedium() {
          lblHelp.Visible = false;
-         speed = false; rxWPM_Max = 35; rxWPM_Min = 48; txWPM = 40;
+         speed = false; rxDot_Min = 35; rxDot_Max = 48; txDot = 40;
          rxFreq_Max = 900; rxFreq_Min = 500; txFreq = 600;
          rxVol_Max = 32767; rxVol_Min = 10922;
          lbl_Lev.ForeColor = Color.Blue; lbl_Lev.Text = "Любитель";
@@ -2056,7 +2056,7 @@ namespace CWContestRunner {
 
       private void levMaster() {
          lblHelp.Visible = false;
-         speed = false; rxWPM_Max = 25; rxWPM_Min = 40; txWPM = 35;
+         speed = false; rxDot_Min = 25; rxDot_Max = 40; txDot = 35;
          rxFreq_Max = 900; rxFreq_Min = 500; txFreq = 600;
          rxVol_Max = 32767; rxVol_Min = 10922;
          lbl_Lev.ForeColor = Color.Purple; lbl_Lev.Text = "Спортсмен";

@@ -315,10 +315,10 @@ namespace CWContestRunner.Tests {
          Assert.Equal(800, get<int>("txFreq"));
          get<RadioButton>("radioFix").Checked = true;
          cq();
-         Assert.Equal(1200 / 30, get<int>("rxWPM"));   // the list shows 30 WPM at start
+         Assert.Equal(1200 / 30, get<int>("rxDot"));   // the list shows 30 WPM at start
          get<ComboBox>("comboBoxRx").SelectedItem = "50";
          cq();
-         Assert.Equal(1200 / 50, get<int>("rxWPM"));
+         Assert.Equal(1200 / 50, get<int>("rxDot"));
       }
 
       [Fact]
