@@ -1484,21 +1484,21 @@ namespace CWContestRunner {
       /// "005", 42 → "042". Values of 1000 or more stay as they are.
       /// </summary>
       private void _endQSO() {
-         int itemAdd; string stEx, stM, strS;
+         int itemAdd; string serial, minute, hour;
          var dt = DateTime.Now;
-         strS = dt.Hour.ToString();
-         stM = dt.Minute.ToString();
+         hour = dt.Hour.ToString();
+         minute = dt.Minute.ToString();
          // Hour and minute are padded to two digits, so 9:05 is logged as "09 : 05".
-         if (strS.Length == 1) strS = _0 + strS;
-         if (stM.Length == 1) stM = _0 + stM;
-         stEx = Convert.ToString(txNum_1);
-         if (stEx.Length == 1) { stEx = _00 + stEx; }
-         else if (stEx.Length == 2) { stEx = _0 + stEx; }
+         if (hour.Length == 1) hour = _0 + hour;
+         if (minute.Length == 1) minute = _0 + minute;
+         serial = Convert.ToString(txNum_1);
+         if (serial.Length == 1) { serial = _00 + serial; }
+         else if (serial.Length == 2) { serial = _0 + serial; }
          // An empty received field is logged as "NIL" rather than a blank cell.
          if (rxNum_1_UBN == "") rxNum_1_UBN = "NIL";
          if (rxNum_2_UBN == "") rxNum_2_UBN = "NIL";
-         itemAdd = listView.Items.Add(stEx).Index;
-         listView.Items[itemAdd].SubItems.Add(strS + " : " + stM);
+         itemAdd = listView.Items.Add(serial).Index;
+         listView.Items[itemAdd].SubItems.Add(hour + " : " + minute);
          listView.Items[itemAdd].SubItems.Add(rxCall);
 
          // Columns follow the headers that modes() set for the same mode. Where a received value
@@ -1597,45 +1597,45 @@ namespace CWContestRunner {
       /// characters are kept. For example, "109" → "1TN" and "090" → "TNT". An empty input returns
       /// null, not "".
       /// </summary>
-      private string num_09(string _09) {
-         string _19, _S = null; int i;
-         int len1 = _09.Length;
+      private string num_09(string digits) {
+         string digit, keyed = null; int i;
+         int len1 = digits.Length;
          i = 0;
          if (i < len1) {
             do {
-               _19 = Convert.ToString(_09[i]);
-               if (_19 != "0" && _19 != "9") _S = _S + _19;
-               if (_19 == "0") _S = _S + "T";
-               if (_19 == "9") _S = _S + "N";
+               digit = Convert.ToString(digits[i]);
+               if (digit != "0" && digit != "9") keyed = keyed + digit;
+               if (digit == "0") keyed = keyed + "T";
+               if (digit == "9") keyed = keyed + "N";
                i = i + 1;
             } while (i < len1);
          }
-         return (_S);
+         return keyed;
       }
 
       /// <summary>
       /// Pads to at least three digits before converting: 7 → "007" → "TT7", and 1999 → "1NNN".
       /// </summary>
       private string num_09(int num) {
-         string _Str = Convert.ToString(num);
-         if (_Str.Length == 1) { _Str = _00 + _Str; }
-         if (_Str.Length == 2) { _Str = _0 + _Str; }
-         return (num_09(_Str));
+         string digits = Convert.ToString(num);
+         if (digits.Length == 1) { digits = _00 + digits; }
+         if (digits.Length == 2) { digits = _0 + digits; }
+         return num_09(digits);
       }
       //------------------------------------------------------------------------
       private void rdxcNum() {
          textBox3.Text = ""; rxCall = ""; rxNum_1_Str_TN = ""; rxNum_1_Str = "";
          int i;
-         string _call;
+         string line;
          // Needs at least one loaded line. random.Next(stringFile) picks an index in
          // 0..stringFile-1.
          row = callBook[random.Next(stringFile)];
-         _call = row[0];//подчитываем длину строки
-         int len2 = _call.Length;
+         line = row[0];//подчитываем длину строки
+         int len2 = line.Length;
          i = 0;
          if (i < len2) {
-            while (_call[i] != ';') {
-               rxCall = rxCall + Convert.ToString(_call[i]);
+            while (line[i] != ';') {
+               rxCall = rxCall + Convert.ToString(line[i]);
                i = i + 1;
                if (i >= len2) break;
             }
@@ -1655,7 +1655,7 @@ namespace CWContestRunner {
             i = i + 1;
             if (i < len2) {
                do {
-                  rxNum_1_Str = rxNum_1_Str + Convert.ToString(_call[i]);
+                  rxNum_1_Str = rxNum_1_Str + Convert.ToString(line[i]);
                   i = i + 1;
                } while (i < len2);
             }
@@ -1669,14 +1669,14 @@ namespace CWContestRunner {
       private void genRST_Num2_Str() {
          textBox3.Text = ""; rxCall = ""; rxNum_2_Str = "";
          int i;
-         string _call;
+         string line;
          row = callBook[random.Next(stringFile)];
-         _call = row[0];//Считываем длину строки
-         int len2 = _call.Length;
+         line = row[0];//Считываем длину строки
+         int len2 = line.Length;
          i = 0;//Выделяем позывной из строки 
          if (i < len2) {
-            while (_call[i] != ';') {
-               rxCall = rxCall + Convert.ToString(_call[i]);
+            while (line[i] != ';') {
+               rxCall = rxCall + Convert.ToString(line[i]);
                i = i + 1;
                if (i >= len2) break;
             }
@@ -1684,7 +1684,7 @@ namespace CWContestRunner {
          i = i + 1;
          if (i < len2) {
             do {
-               rxNum_2_Str = rxNum_2_Str + Convert.ToString(_call[i]);
+               rxNum_2_Str = rxNum_2_Str + Convert.ToString(line[i]);
                i = i + 1;
             } while (i < len2);
          }
@@ -1699,14 +1699,14 @@ namespace CWContestRunner {
          rxNum_1_Str_TN = ""; rxNum_1_Str = "";
          rxNum_2_Str = ""; rxNum_2_Str_TN = "";
          int i;
-         string _call;
+         string line;
          row = callBook[random.Next(stringFile)];
-         _call = row[0];
-         int len2 = _call.Length;
+         line = row[0];
+         int len2 = line.Length;
          i = 0;
          if (i < len2) {
-            while (_call[i] != ';') {
-               rxCall = rxCall + Convert.ToString(_call[i]);
+            while (line[i] != ';') {
+               rxCall = rxCall + Convert.ToString(line[i]);
                i = i + 1;
                if (i >= len2) break;
             }
@@ -1715,7 +1715,7 @@ namespace CWContestRunner {
          {
             if (i < len2) {
                do {
-                  rxNum_2_Str = rxNum_2_Str + Convert.ToString(_call[i]);
+                  rxNum_2_Str = rxNum_2_Str + Convert.ToString(line[i]);
                   i = i + 1;
                } while (i < len2);
             }
@@ -1735,14 +1735,14 @@ namespace CWContestRunner {
          textBox2.Text = ""; textBox3.Text = ""; rxCall = "";
          rxNum_1_Str = ""; rxNum_2_Str = "";
          int i;
-         string _call;
+         string line;
          row = callBook[random.Next(stringFile)];
-         _call = row[0];
-         int len2 = _call.Length;
+         line = row[0];
+         int len2 = line.Length;
          i = 0;
          if (i < len2) {
-            while (_call[i] != ';') {
-               rxCall = rxCall + Convert.ToString(_call[i]);
+            while (line[i] != ';') {
+               rxCall = rxCall + Convert.ToString(line[i]);
                i = i + 1;
                if (i >= len2) break;
             }
@@ -1750,8 +1750,8 @@ namespace CWContestRunner {
          i = i + 1;
          {
             if (i < len2) {
-               while (_call[i] != ';') {
-                  rxNum_1_Str = rxNum_1_Str + Convert.ToString(_call[i]);
+               while (line[i] != ';') {
+                  rxNum_1_Str = rxNum_1_Str + Convert.ToString(line[i]);
                   i = i + 1;
                   if (i >= len2) break;
                }
@@ -1759,7 +1759,7 @@ namespace CWContestRunner {
             i = i + 1;
             if (i < len2) {
                do {
-                  rxNum_2_Str = rxNum_2_Str + Convert.ToString(_call[i]);
+                  rxNum_2_Str = rxNum_2_Str + Convert.ToString(line[i]);
                   i = i + 1;
                } while (i < len2);
             }
